@@ -338,7 +338,7 @@ namespace MyGrep.Forms
 
             // Strips the "%1" placeholder from the registered command and passes the file path as
             // a separate argument. Stops quietly if no handler is registered for .txt.
-            var app = command.IndexOf("%1", StringComparison.OrdinalIgnoreCase) >= 0 ? command.Replace("%1", "") : command;
+            var app = command.IndexOf("%1", StringComparison.OrdinalIgnoreCase) >= 0 ? command.Replace("%1", "").Trim() : command;
             var psi = new ProcessStartInfo(app, item.Path) { UseShellExecute = true, Verb = "open" };
             Process.Start(psi);
         }
