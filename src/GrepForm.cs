@@ -159,6 +159,8 @@ namespace MyGrep.Forms
 
         private void CloseTabMenuItem_Click(object sender, EventArgs e)
         {
+			// Under Mono, removing the tab that holds the focus throws, so the tab strip takes it first.
+			tabControl1.Focus();
 			if (_closeTab != null) tabControl1.TabPages.Remove(_closeTab);
         }
 

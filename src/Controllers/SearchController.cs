@@ -60,7 +60,16 @@ namespace MyGrep.Controllers
 			var lastPercent = -1;
 			for (var i = 0; i < selected.Count; i++)
 			{
-				var lines = File.ReadAllLines(selected[i]);
+				// A file that cannot be read, such as a dangling link, is passed over.
+				string[] lines;
+				try
+				{
+					lines = File.ReadAllLines(selected[i]);
+				}
+				catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+				{
+					continue;
+				}
 				for (var row = 0; row < lines.Length; row++)
 				{
 					if (lines[row].IndexOf(text, comparison) < 0) continue;

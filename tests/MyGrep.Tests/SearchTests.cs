@@ -29,6 +29,8 @@ namespace MyGrep.Tests
 		public void CaseRecursionAndCacheRulesFilterTheFiles()
 		{
 			var folder = Ui.NewFolder("a.txt", "Word", "b.txt", "word", "sub/c.txt", "word");
+			// A dangling link cannot be read and is passed over.
+			System.Diagnostics.Process.Start("ln", "-s missing " + Path.Combine(folder, "link.txt")).WaitForExit();
 			using (var form = Ui.NewForm())
 			{
 				var caseInsensitive = Ui.Control<CheckBox>(form, "CaseInsensitiveBox");
@@ -59,7 +61,8 @@ namespace MyGrep.Tests
 			var folder = Ui.NewFolder("a.txt", "text");
 			using (var form = Ui.NewForm())
 			{
-				Ui.Search(form, "text", folder);
+				// The found list has the focus, as after a click on a row.
+				Ui.Search(form, "text", folder).Focus();
 				var tabs = form.TabConbtrol;
 				var rect = tabs.GetTabRect(1);
 				var click = new MouseEventArgs(MouseButtons.Right, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0);
