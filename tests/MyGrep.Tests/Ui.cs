@@ -18,16 +18,11 @@ namespace MyGrep.Tests
 	/// </summary>
 	static class Ui
 	{
-		public static string NewFolder()
-		{
-			var path = Path.Combine(Path.GetTempPath(), "mygrep-test-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(path);
-			return path;
-		}
-
+		/// <summary>A new temporary folder holding the given files: name, text, name, text...</summary>
 		public static string NewFolder(params string[] namesAndTexts)
 		{
-			var folder = NewFolder();
+			var folder = Path.Combine(Path.GetTempPath(), "mygrep-test-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
 			for (var i = 0; i < namesAndTexts.Length; i += 2)
 				WriteFile(folder, namesAndTexts[i], namesAndTexts[i + 1]);
 			return folder;
