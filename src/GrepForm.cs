@@ -338,10 +338,18 @@ namespace MyGrep.Forms
             string command;
             if (!RegistryHelper.GetRegisteredApplication(".txt", out command)) return;
 
-            // Strips the "%1" placeholder from the registered command and passes the file path as
-            // a separate argument. Stops quietly if no handler is registered for .txt.
-            var app = command.IndexOf("%1", StringComparison.OrdinalIgnoreCase) >= 0 ? command.Replace("%1", "").Trim() : command;
-            var psi = new ProcessStartInfo(app, item.Path) { UseShellExecute = true, Verb = "open" };
+            // Stops quietly if no handler is registered for .txt. Otherwise the registered command
+            // is split into the program, quoted or up to the first space, and its arguments, where
+            // the "%1" placeholder, quoted or not, becomes the quoted file path; without "%1" the
+            // path is appended.
+            command = Environment.ExpandEnvironmentVariables(command).Trim();
+            var end = command.StartsWith("\"") ? command.IndexOf('"', 1) + 1 : command.IndexOf(' ');
+            if (end <= 0) end = command.Length;
+            var app = command.Substring(0, end).Trim('"');
+            var file = "\"" + item.Path + "\"";
+            var args = command.Substring(end).Replace("\"%1\"", "%1");
+            args = args.Contains("%1") ? args.Replace("%1", file) : args + " " + file;
+            var psi = new ProcessStartInfo(app, args.Trim()) { UseShellExecute = true, Verb = "open" };
             Process.Start(psi);
         }
 
