@@ -141,8 +141,10 @@ namespace MyGrep.Forms
             lines.Add("MaskBox.Items=" + MaskHelper.ToString(_masks));
 
             lines.Add("MaskBox.SelectedIndex=" + MaskBox.SelectedIndex);
-            lines.Add("GrepForm.Size=" + Width + ":" + Height);
-            lines.Add("GrepForm.Position=" + Left + ":" + Top);
+            // A minimized window reports off-screen coordinates, so its normal bounds are kept.
+            var bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+            lines.Add("GrepForm.Size=" + bounds.Width + ":" + bounds.Height);
+            lines.Add("GrepForm.Position=" + bounds.Left + ":" + bounds.Top);
 
             var path = GetHistoryFileName();
             File.WriteAllLines(path, lines);
