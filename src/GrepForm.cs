@@ -194,10 +194,13 @@ namespace MyGrep.Forms
 
         private void DirectoryButton_Click(object sender, EventArgs e)
         {
-            var fbd = new FolderBrowserDialog { SelectedPath = DirectoryBox.Text };
-            if (fbd.ShowDialog() != DialogResult.OK) return;
+            string path;
+            using (var fbd = new FolderBrowserDialog { SelectedPath = DirectoryBox.Text })
+            {
+                if (fbd.ShowDialog() != DialogResult.OK) return;
+                path = fbd.SelectedPath;
+            }
 
-            var path = fbd.SelectedPath;
             // Moves an already known folder to the top instead of listing it twice.
             if (DirectoryBox.Items.Contains(path))
             {
@@ -211,11 +214,13 @@ namespace MyGrep.Forms
 
         private void MaskButton_Click(object sender, EventArgs e)
         {
-            var form = new MaskForm { Items = _masks };
-            if (form.ShowDialog() != DialogResult.OK) return;
+            using (var form = new MaskForm { Items = _masks })
+            {
+                if (form.ShowDialog() != DialogResult.OK) return;
 
-            _masks.Clear();
-            _masks.AddRange(form.Items);
+                _masks.Clear();
+                _masks.AddRange(form.Items);
+            }
 
             var text = MaskBox.Text;
             var selected = MaskBox.SelectedIndex;
