@@ -312,6 +312,9 @@ namespace MyGrep.Forms
             var sc = (SearchController)sender;
             sc.UiForm.SetItems(sc.Items);
             sc.SetProgress(-1);
+            // A search that failed, such as one of a folder that does not exist, says so instead of
+            // looking like one that found nothing.
+            if (e.Error != null) MessageBox.Show(this, e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         void ListView_DoubleClick(object sender, EventArgs e)

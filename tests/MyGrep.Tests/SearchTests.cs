@@ -22,6 +22,24 @@ namespace MyGrep.Tests
 				Assert.Equal(new[] { "2", "find me", "a.txt", Path.Combine(folder, "a.txt") }, rows[0].Skip(1));
 				Assert.Equal(new[] { "3", "FIND ME too", "b.txt", Path.Combine(folder, "sub", "b.txt") }, rows[1].Skip(1));
 				Assert.Equal(new[] { "1", "2" }, rows.Select(row => row[0]).OrderBy(nr => nr));
+
+				// A folder that does not exist is reported in a message box, which the timer closes.
+				string caption = null;
+				using (var timer = new Timer { Interval = 50, Enabled = true })
+				{
+					timer.Tick += (sender, e) =>
+					{
+						var box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Modal);
+						if (box == null) return;
+						caption = box.Text;
+						box.Close();
+					};
+					form.TabConbtrol.SelectedIndex = 0;
+					Ui.Control<ComboBox>(form, "DirectoryBox").Text = Path.Combine(folder, "missing");
+					Ui.Control<Button>(form, "SearchButton").PerformClick();
+					Ui.WaitFor(() => caption != null);
+				}
+				Assert.Equal(form.Text, caption);
 			}
 		}
 
