@@ -32,11 +32,11 @@ namespace MyGrep.Forms
 				MaskHelper.Fill(MaskBox, _masks);
 			}
 
-			FormClosing += Form1_FormClosing;
+			FormClosing += GrepForm_FormClosing;
         }
 
 
-        void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        void GrepForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             SaveHistory();
         }
