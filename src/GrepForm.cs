@@ -111,9 +111,9 @@ namespace MyGrep.Forms
                         // Stored as "width:height"; a value with no ':' or a non-number throws
                         // here and stops loading the rest of the file.
                         var sizes = value.Split(':');
-                        // Kept at least 200 by 300 to match the form's MinimumSize.
-                        Width  = Math.Max(Convert.ToInt32(sizes[0]), 200);
-                        Height = Math.Max(Convert.ToInt32(sizes[1]), 300);
+                        // Kept at least the form's MinimumSize.
+                        Width  = Math.Max(Convert.ToInt32(sizes[0]), MinimumSize.Width);
+                        Height = Math.Max(Convert.ToInt32(sizes[1]), MinimumSize.Height);
                         break;
                     case "GrepForm.Position":
                         var positions = value.Split(':');
