@@ -49,8 +49,7 @@ namespace MyGrep.Forms
             // Creates the per-application folder under LocalApplicationData, named after the
             // assembly, on first use.
             if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
-            var path = Path.Combine(folder, "settings.txt");
-            return path;
+            return Path.Combine(folder, "settings.txt");
         }
 
         private void LoadHistory()
@@ -204,8 +203,7 @@ namespace MyGrep.Forms
             // Moves an already known folder to the top instead of listing it twice.
             if (DirectoryBox.Items.Contains(path))
             {
-                var index = DirectoryBox.Items.IndexOf(path);
-                DirectoryBox.Items.RemoveAt(index);
+                DirectoryBox.Items.RemoveAt(DirectoryBox.Items.IndexOf(path));
             }
 
             DirectoryBox.Items.Insert(0, path);
@@ -377,7 +375,7 @@ namespace MyGrep.Forms
             if (item == null) return null;
             // Relies on the list columns being number, row, line text, file name and path, in that
             // order; a non-numeric first or second column throws.
-            var info = new FoundItemInfo
+            return new FoundItemInfo
             {
                 Nr = Convert.ToInt32(item.SubItems[0].Text),
                 Row = Convert.ToInt32(item.SubItems[1].Text),
@@ -385,7 +383,6 @@ namespace MyGrep.Forms
                 FileName = item.SubItems[3].Text,
                 Path = item.SubItems[4].Text
             };
-            return info;
         }
 
     }
